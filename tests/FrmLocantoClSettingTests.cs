@@ -62,7 +62,7 @@ namespace Obsalin.Tests
                 var phoneFormat = Get<ComboBox>(form, "PhoneFormat");
                 var info = Get<Label>(form, "FilterPhoneInitialInfo");
                 info.Text = "";
-                phoneFormat.SelectedIndex = phoneFormat.SelectedIndex == 0 ? 1 : 0;
+                phoneFormat.SelectedIndex = 0;
 
                 Assert.Equal(phoneFormat.Text, cfg.PhoneFormat);
                 Assert.NotEqual(Format, cfg.PhoneFormat);
