@@ -132,7 +132,7 @@ namespace Obsalin
             this.LblOptions.Text = cfg.Options;
             this.IsSaveOnlyHasPhone.Text = cfg.IsSaveOnlyHasPhone;
             this.LblInterval.Text = cfg.Interval;
-            this.LblIntervalList.Text = cfg.GetDetail;
+            this.LblIntervalList.Text = cfg.GetList;
             this.LblIntervalNextPage.Text = cfg.NextPage;
             this.LblIntervalDetail.Text = cfg.GetDetail;
 
